@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class PlayArea : MonoBehaviour {
+	public bool GameIsStarted;
+	public static PlayArea mee;
+	void Awake () {
+		mee =this;
+	}
+}
