@@ -59,7 +59,6 @@ namespace UnityEngine {
 	}
 	public class GUITexture : Behaviour {
 		public Rect pixelInset;
-		// position is in viewport units (0..1), the inset in pixels
 		public Rect GetScreenRect () {
 			return new Rect(transform.position.x*Screen.width+pixelInset.x, transform.position.y*Screen.height+pixelInset.y, pixelInset.width, pixelInset.height);
 		}
@@ -96,7 +95,7 @@ namespace UnityEngine {
 			Screen.height = height;
 		}
 	}
-	// The host sets the mouse each frame: pixel position, button pressed or released (-1: none).
+	// Set by the host each frame (-1: no button).
 	public static class Input {
 		public static Vector3 mousePosition;
 		public static int buttonDown = -1, buttonUp = -1;
@@ -110,7 +109,7 @@ namespace UnityEngine {
 	public static class PlayerPrefs {
 		static Dictionary<string, int> ints = new Dictionary<string, int>();
 		public static int GetInt (string key) {
-			return ints.TryGetValue(key, out int value) ? value : 0;
+			return ints.GetValueOrDefault(key);
 		}
 		public static void SetInt (string key, int value) {
 			ints[key] = value;

@@ -1,7 +1,8 @@
+using System;
+using System.IO;
 using UnityEngine;
 using Xunit;
 
-// One class: the engine's statics (screen, PlayerPrefs, mouse) are shared, so no test runs beside another.
 public class JobsTest {
 	[Fact]
 	public void GameOverAddsTheRunsMoneyAndScoreToTheSavedTotals () {
@@ -21,5 +22,30 @@ public class JobsTest {
 		Assert.All(over.GetComponentsInChildren<GUIText>(), t => Assert.Equal(48, t.fontSize));
 		Assert.Equal(new Rect(-960, -540, 1920, 1080), over.allTextures[0].pixelInset);
 		Assert.Equal(new Rect(-192, -96, 384, 192), over.allTextures[1].pixelInset);
+	}
+	// Taps pixel (x, y); returns what the stand-ins wrote.
+	static string Tap (float x, float y) {
+		StringWriter output = new StringWriter();
+		Console.SetOut(output);
+		Host.Tap(x, y);
+		return output.ToString();
+	}
+	static string Tap (GUITexture button) {
+		return Tap(button.GetScreenRect().x+1, button.GetScreenRect().y+1);
+	}
+	[Fact]
+	public void StoreButtonsBuyTheirProductUntilBtn1LocksThem () {
+		JStore store = Host.Store();
+		Assert.Contains("purchase of unlockgunslevels", Tap(store.btn3));
+		Assert.Equal("", Tap(1, 1));
+		Assert.Contains("purchase of noads", Tap(store.btn1));
+		Assert.Equal("", Tap(store.btn2));
+	}
+	[Fact]
+	public void MoreGamesIsAskedForAlsoAfterPurchasesAreLocked () {
+		JStore store = Host.Store();
+		Assert.Contains("more games", Tap(store.mg));
+		Tap(store.btn1);
+		Assert.Contains("more games", Tap(store.mg));
 	}
 }
