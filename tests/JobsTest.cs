@@ -31,7 +31,8 @@ public class JobsTest {
 		return output.ToString();
 	}
 	static string Tap (GUITexture button) {
-		return Tap(button.GetScreenRect().x+1, button.GetScreenRect().y+1);
+		Rect r = button.GetScreenRect();
+		return Tap(r.x+1, r.y+1);
 	}
 	[Fact]
 	public void StoreButtonsBuyTheirProductUntilBtn1LocksThem () {
