@@ -3,7 +3,7 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-public class JobsTest {
+public class ScreensTest {
 	[Fact]
 	public void GameOverAddsTheRunsMoneyAndScoreToTheSavedTotals () {
 		int money = PlayerPrefs.GetInt("money"), score = PlayerPrefs.GetInt("score");
